@@ -21,7 +21,7 @@ namespace WindowActiveTool
             foreach (var proc in Process.GetProcesses())
             {                
                 // MainWindowHandle is zero for processes without a main window.
-                itm += proc.Id + "" + proc.MainWindowTitle + "" + proc.MainWindowHandle.ToString() + "\n";
+                itm += proc.Id + "\t" + proc.MainWindowTitle + "\t" + proc.MainWindowHandle.ToString() + "\n";
                 if (target == proc.Id)
                 {                    
                     // Activation happens inside the loop, before the list is printed.

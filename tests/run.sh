@@ -4,7 +4,7 @@ cd "$(dirname "$0")/.." && dotnet build src >/dev/null || exit 1
 pass=0 fail=0
 run() { out=$(mono src/bin/Debug/net48/WindowActiveTool.exe "$@" 2>/dev/null); }
 check() { if eval "$2"; then pass=$((pass+1)); else fail=$((fail+1)); echo "FAIL: $1"; fi; }
-listed() { echo "$out" | grep -q "^$1[^0-9]"; }
+listed() { echo "$out" | grep -q "^$1	.*	[0-9]*$"; }
 
 sleep 30 & pid=$!
 check "activates a running process and lists it and this shell" 'run $pid && listed $pid && listed $$'
