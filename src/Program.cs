@@ -17,18 +17,18 @@ namespace WindowActiveTool
             // IndexOutOfRangeException, and a non-integer string throws FormatException.
             var target = int.Parse(args[0]);
             
-            var itm = "";
+            var list = "";
             foreach (var proc in Process.GetProcesses())
             {                
                 // MainWindowHandle is zero for processes without a main window.
-                itm += proc.Id + "\t" + proc.MainWindowTitle + "\t" + proc.MainWindowHandle.ToString() + "\n";
+                list += proc.Id + "\t" + proc.MainWindowTitle + "\t" + proc.MainWindowHandle.ToString() + "\n";
                 if (target == proc.Id)
                 {                    
                     // Activation happens inside the loop, before the list is printed.
                     Interaction.AppActivate(proc.Id);
                 }
             }
-            Console.WriteLine(itm);
+            Console.WriteLine(list);
             Console.Write("");
         }
     }
